@@ -1,0 +1,2 @@
+// Stand-in for DOTween: gameuimanager names DG.Tweening and calls nothing in it.
+namespace DG.Tweening { }
