@@ -11,10 +11,10 @@ public class watch_video_script : MonoBehaviour {
     public void watch()
     {
         HZIncentivizedAd.Show();
-        Invoke("no", 3.0f);
+        Invoke("reward", 3.0f);
     }
 
-    void no()
+    void reward()
     {
         if (!hp)
         {
